@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class finalpopchecker2 : MonoBehaviour
+{
+
+	// Use this for initialization
+	void Start ()
+    {
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+	}
+	  /// <summary>
+	  /// A "ptwo" entry opens the success popup without checking the passenger count.
+	  /// </summary>
+	  void OnTriggerEnter(Collider aa)
+    {
+        if (aa.transform.tag == "ptwo")
+        {
+            copyfinalpop2.pop2 = true;
+         }
+    }
+	  
+}

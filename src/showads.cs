@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class showads : MonoBehaviour
+{
+	private void OnEnable()
+	{
+		// Each time the object is enabled, one interstitial is scheduled 1 s later on scaled time.
+		base.Invoke("asd", 1f);
+	}
+
+	private void asd()
+	{
+		ConsoliAds.Instance.ShowInterstitial(0);
+	}
+}

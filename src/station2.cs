@@ -1,0 +1,56 @@
+using UnityEngine;
+
+public class station2 : MonoBehaviour
+{
+	private void Start()
+	{
+		station2.ctwo = false;
+	}
+
+	private void Update()
+	{
+	}
+
+	private void OnTriggerEnter(Collider other)
+	{
+		// Any collider sets ctwo; stop2 and the pause button can clear it before the timer does.
+		station2.ctwo = true;
+	}
+
+	private void OnGUI()
+	{
+		this.scale.x = (float)Screen.width / this.originalWidth;
+		this.scale.y = (float)Screen.height / this.originalHeight;
+		this.scale.z = 1f;
+		Matrix4x4 matrix = GUI.matrix;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
+		if (station2.ctwo)
+		{
+			// This hides the popups2 prompt while this one shows.
+			popups2.two = false;
+			GUI.DrawTexture(new Rect(0f, 400f, 256f, 128f), this.po);
+			GUI.Label(new Rect(420f, 300f, 100f, 100f), "Reduce Speed Station is near", this.fon);
+			// This is queued on every GUI event while ctwo holds; the earliest call, about 2 s
+			// later, clears it.
+			base.Invoke("hideone1", 2f);
+		}
+		GUI.matrix = matrix;
+	}
+
+	private void hideone1()
+	{
+		station2.ctwo = false;
+	}
+
+	public Vector3 scale;
+
+	public static bool ctwo;
+
+	public Texture po;
+
+	public GUIStyle fon;
+
+	public float originalWidth = 1024f;
+
+	public float originalHeight = 768f;
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class stationpopup : MonoBehaviour
+{
+	private void Start()
+	{
+		stationpopup.one1 = false;
+	}
+
+	private void Update()
+	{
+	}
+
+	private void OnTriggerEnter(Collider other)
+	{
+		// Any collider entering sets one1, because there is no tag check here.
+		stationpopup.one1 = true;
+	}
+
+	private void OnGUI()
+	{
+		this.scale.x = (float)Screen.width / this.originalWidth;
+		this.scale.y = (float)Screen.height / this.originalHeight;
+		this.scale.z = 1f;
+		Matrix4x4 matrix = GUI.matrix;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
+		if (stationpopup.one1)
+		{
+			GUI.DrawTexture(new Rect(0f, 400f, 256f, 128f), this.po);
+			GUI.Label(new Rect(420f, 300f, 100f, 100f), "Station is ahead. Stop the Train.", this.fon);
+			// This is queued on every GUI event while shown; the earliest call, 2 s of scaled time
+			// later, hides the prompt.
+			base.Invoke("hideone1", 2f);
+		}
+		GUI.matrix = matrix;
+	}
+
+	private void hideone1()
+	{
+		stationpopup.one1 = false;
+	}
+
+	public Vector3 scale;
+
+	public static bool one1;
+
+	public Texture po;
+
+	public GUIStyle fon;
+
+	public float originalWidth = 1024f;
+
+	public float originalHeight = 768f;
+}
