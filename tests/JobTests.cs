@@ -77,13 +77,13 @@ public class JobTests
 	[Fact]
 	public void TheSliderDrivesTheTrainAndTheHudShowsItsSpeed()
 	{
-		Game.Run("load gameplay", "slider 1", "wait 1");
+		Game.Run("load gameplay", "slider 0.5", "wait 1");
 		Vector3 at = Game.Find("train").transform.position;
-		Assert.InRange(at.z, 23f, 25f);
+		Assert.InRange(at.z, 11.5f, 12.5f);
 		Assert.Equal(0f, at.x);
-		Assert.True(Game.Shows("90"));
+		Assert.True(Game.Shows("45"));
 		Game.Run("enter stop2 train", "wait 0.1");
-		Assert.False(Game.Shows("90"));
+		Assert.False(Game.Shows("45"));
 	}
 
 	[Fact]
