@@ -14,7 +14,7 @@ internal static class Game
 	[ModuleInitializer]
 	internal static void Start()
 	{
-		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "train-tests-" + Environment.ProcessId + ".txt"));
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "train-tests-playerprefs.txt"));
 		Program.Start();
 	}
 
