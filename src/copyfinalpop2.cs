@@ -23,6 +23,7 @@ public class copyfinalpop2 : MonoBehaviour
 	public GUIStyle next3;
 	public GUIStyle restart;
 	private bool adshow2 = true;
+	private float adtime;
 
 	
 	void Start()
@@ -57,10 +58,14 @@ public class copyfinalpop2 : MonoBehaviour
 		station2.ctwo = false;
 		
 		// adshow2 makes the advert get scheduled only once, although OnGUI repeats every frame
-		// while the popup is open.
+		// while the popup is open. Time is frozen below, so the 1 s delay runs on unscaled time.
 		if(adshow2){
-      Invoke ("asd",1f);
+      adtime = Time.unscaledTime + 1f;
       adshow2 =false;
+    }
+    else if(adtime > 0 && Time.unscaledTime >= adtime){
+      adtime = 0;
+      asd();
     }
 	   
 		

@@ -34,7 +34,16 @@ public class timerscript : MonoBehaviour
 			Time.timeScale = 0f;
 			// The 561x581 panel is centred; at 1024x768 its corner is at (232, 94).
 			GUI.DrawTexture(new Rect(this.originalWidth / 2f - 280f, this.originalHeight / 2f - 290f, 561f, 581f), this.missionfails);
-			base.Invoke("asd", 1f);
+			// Time is frozen here, so the advert's 1 s delay runs on unscaled time, and it shows once.
+			if (this.adtime == 0f)
+			{
+				this.adtime = Time.unscaledTime + 1f;
+			}
+			else if (this.adtime > 0f && Time.unscaledTime >= this.adtime)
+			{
+				this.adtime = -1f;
+				this.asd();
+			}
 			// These buttons sit at y 310 and 400, higher than on the other failure panels.
 			if (GUI.Button(new Rect(400f, 310f, 220f, 75f), string.Empty, this.menu))
 			{
@@ -95,4 +104,6 @@ public class timerscript : MonoBehaviour
 	public float originalWidth = 1024f;
 
 	public float originalHeight = 768f;
+
+	private float adtime;
 }

@@ -96,6 +96,7 @@ public class JobTests
 		Game.Run("wait 0.2");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(Game.Shows("missionfails") && !Game.Shows("hornn") && !Game.Shows("stop"));
+		Assert.Equal("ad: interstitial 0", Game.Run("wait 2").Trim());
 		Game.Run("tap 500 347");
 		Assert.Equal("new_menu", Engine.scene);
 	}
@@ -141,6 +142,7 @@ public class JobTests
 		Game.Run("load gameplay", "wait 0", "enter finalpopchecker2 carriage", "wait 0.1");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(Game.Shows("missionsuccess") && !Game.Shows("hornn"));
+		Assert.Equal("ad: interstitial 0", Game.Run("wait 2").Trim());
 		Assert.Contains("scene: gameplay", Game.Run("tap 540 577"));
 		Assert.Equal(4, PlayerPrefs.GetInt("currentlevel"));
 		Assert.Equal(4, PlayerPrefs.GetInt("levelcompleted"));

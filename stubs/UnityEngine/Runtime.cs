@@ -69,6 +69,7 @@ namespace UnityEngine
 		{
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
+			Time.unscaledTime += seconds;
 			Wake();
 			Each(c => true, c => Call(c, "Update"));
 			Each(c => c is Rigidbody, c => c.transform.position += ((Rigidbody)c).velocity * Time.deltaTime);
@@ -179,6 +180,8 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 
 		public static float time { get; internal set; }
+
+		public static float unscaledTime { get; internal set; }
 	}
 
 	public static class Screen
