@@ -12,9 +12,10 @@ public class JobTests
 	{
 		PlayerPrefs.SetInt("firstTime", 0);
 		PlayerPrefs.SetInt("isAdRemoved", 5);
-		string printed = Game.Run("load new_menu", "tap 660 680", "tap 860 680", "tap 300 680", "tap 60 680", "tap 700 580");
+		Game.Run("load new_menu", "wait 0");
 		Assert.Equal(1, PlayerPrefs.GetInt("firstTime"));
 		Assert.Equal(0, PlayerPrefs.GetInt("isAdRemoved"));
+		string printed = Game.Run("tap 660 680", "tap 860 680", "tap 300 680", "tap 60 680", "tap 700 580");
 		Assert.Contains("url: https://play.google.com/store/apps/developer?id=", printed);
 		Assert.Contains("url: https://play.google.com/store/apps/details?id=", printed);
 		Assert.Contains("store: remove_ads was not paid for", printed);
@@ -89,7 +90,8 @@ public class JobTests
 	[Fact]
 	public void HornSoundsAndTheCountdownEndsInTheTimeOutPanel()
 	{
-		Assert.Contains("sound: hornsound", Game.Run("load gameplay", "tap 970 269"));
+		PlayerPrefs.SetInt("isAdRemoved", 0);
+		Assert.Contains("sound: hornsound", Game.Run("load gameplay", "wait 0", "tap 970 269"));
 		Assert.True(Game.Shows("99"));
 		Game.Run("wait 98.9");
 		Assert.True(Game.Shows("1") && !Game.Shows("missionfails"));
@@ -116,7 +118,7 @@ public class JobTests
 	[Fact]
 	public void PassengersBoardRideAndLeaveAtTheDestination()
 	{
-		Game.Run("load gameplay", "wait 0", "stay platform1 train", "wait 1.7");
+		Game.Run("load gameplay", "wait 0.1", "stay platform1 train", "wait 1.7");
 		Assert.True(Game.Shows("1/2"));
 		string printed = Game.Run("wait 1");
 		Assert.True(Game.Shows("2/2") && Game.Shows("Hopefully You will enjoy the ride!!"));
