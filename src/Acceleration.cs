@@ -20,10 +20,10 @@ public class Acceleration : MonoBehaviour
     void OnGUI()
 	{
         // At 2048x1536 this gives a scale of 2,2 against the 1024x768 reference.
-        scale.x = UnityEngine.Screen.width / originalWidth;
-		scale.y = UnityEngine.Screen.height / originalHeight;
+        scale.x = Screen.width / originalWidth;
+		scale.y = Screen.height / originalHeight;
 		scale.z = 1f;
-		UnityEngine.Matrix4x4 svMat = GUI.matrix; // save the default matrix
+		Matrix4x4 svMat = GUI.matrix; // save the default matrix
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
         if(on == true){
             slider.gameObject.SetActive(true);

@@ -9,8 +9,7 @@ public class move : MonoBehaviour
 	private void Update()
 	{
 		// speed is in units per second, and MoveTowards never overshoots cube's position.
-		float num = this.speed * Time.deltaTime;
-		base.transform.position = Vector3.MoveTowards(base.transform.position, this.cube.transform.position, num);
+		base.transform.position = Vector3.MoveTowards(base.transform.position, this.cube.transform.position, this.speed * Time.deltaTime);
 	}
 
 	public GameObject tiger;

@@ -28,8 +28,8 @@ public class newmenu : MonoBehaviour
 	{
 		// Buttons are laid out in originalWidth by originalHeight units; e.g. a 1920x1200 screen
 		// gives a scale of 1.5 on both axes.
-		this.scale.x = (float)Screen.width / this.originalWidth;
-		this.scale.y = (float)Screen.height / this.originalHeight;
+		this.scale.x = Screen.width / this.originalWidth;
+		this.scale.y = Screen.height / this.originalHeight;
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);

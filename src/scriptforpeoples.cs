@@ -20,7 +20,7 @@ public class scriptforpeoples : MonoBehaviour
 		// Each diba trigger reverses the direction.
 		if (other.tag == "diba")
 		{
-			UnityEngine.MonoBehaviour.print("Working");
+			print("Working");
 			this.moveLeft = !this.moveLeft;
 		}
 	}
