@@ -99,7 +99,7 @@ public class enjineselection : MonoBehaviour
         // substitute matrix - only scale is altered from standard
      GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 	
-    GUI.DrawTexture(new Rect(0, 0, 1280, 800),enjinelable);
+    GUI.DrawTexture(new Rect(0, 0, originalWidth, originalHeight),enjinelable);
 	
 	      // There are only two engines, so both arrows just toggle.
 	      if (GUI.Button(new Rect(50, 370, 52, 52), string.Empty, btn))
