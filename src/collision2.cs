@@ -30,9 +30,9 @@ public class collision2 : MonoBehaviour {
 		
 	}
 	
-	void OnTriggerEnter(Collider l){
+	void OnTriggerEnter(Collider col){
 	
-	if(l.transform.tag =="ptwo"){
+	if(col.transform.tag =="ptwo"){
 	  thankx = true;
 	  wel =true;   
      }

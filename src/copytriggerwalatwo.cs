@@ -43,9 +43,9 @@ public  static int counc2;
    
 //Negative Popup
 
-     void OnTriggerExit(Collider l){
+     void OnTriggerExit(Collider col){
 	 
-	  if(l.transform.tag =="Respawn"){
+	  if(col.transform.tag =="Respawn"){
 	 
 		   // Only exactly 2 passes, so a count of 1 or 3 both fail.
 		   if(coun2!=2){

@@ -26,9 +26,9 @@ public class cscreencount : MonoBehaviour
 	 /// A "Finish" entry only counts while screencount.incb is set. In this class, guibool is only
 	 /// ever set, never cleared.
 	 /// </summary>
-	 void OnTriggerEnter( Collider a){
+	 void OnTriggerEnter( Collider col){
     
-	 if(a.transform.tag == "Finish"){
+	 if(col.transform.tag == "Finish"){
 	 
 	 if(screencount.incb){
 			

@@ -15,9 +15,9 @@ public class finalpopchecker2 : MonoBehaviour
 	  /// <summary>
 	  /// A "ptwo" entry opens the success popup without checking the passenger count.
 	  /// </summary>
-	  void OnTriggerEnter(Collider aa)
+	  void OnTriggerEnter(Collider col)
     {
-        if (aa.transform.tag == "ptwo")
+        if (col.transform.tag == "ptwo")
         {
             copyfinalpop2.pop2 = true;
          }

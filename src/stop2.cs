@@ -12,10 +12,10 @@ public class stop2 : MonoBehaviour
 	{
 	}
 
-	private void OnTriggerEnter(Collider diba1)
+	private void OnTriggerEnter(Collider other)
 	{
 		// Only the Player tag fails the mission, and it also drops the reduce-speed prompt.
-		if (diba1.transform.tag == "Player")
+		if (other.transform.tag == "Player")
 		{
 			station2.ctwo = false;
 			this.falo = true;
