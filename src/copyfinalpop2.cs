@@ -34,7 +34,7 @@ public class copyfinalpop2 : MonoBehaviour
 	  pop2 = false;
 	  
 	}
-	void asd(){
+	void showinterstitial(){
   
 	ConsoliAds.Instance.ShowInterstitial(0);
   }
@@ -65,7 +65,7 @@ public class copyfinalpop2 : MonoBehaviour
     }
     else if(adtime > 0 && Time.unscaledTime >= adtime){
       adtime = 0;
-      asd();
+      showinterstitial();
     }
 	   
 		

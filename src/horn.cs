@@ -9,7 +9,7 @@ public class horn : MonoBehaviour
    public Texture time;
    public Vector3 scale;
    public AudioClip hornsound;  //The audio you want to play
-   private int timee;
+   private int secondsleft;
    public GUIStyle font;
    
    public static bool timeo;
@@ -34,7 +34,7 @@ public class horn : MonoBehaviour
 	  // Counts scaled time, so it pauses while timeScale is 0. The default start is 100 seconds.
 	  timeremianing -= Time.deltaTime;
             // The cast truncates toward zero, so 57.8 shows as 57.
-            timee = (int)timeremianing;
+            secondsleft = (int)timeremianing;
 	}
 	
 	 void OnGUI()
@@ -63,7 +63,7 @@ public class horn : MonoBehaviour
       // At 1 second or less, the number disappears and timeo is set. Only Start clears timeo.
       if (timeremianing>1)
             {
-                GUI.Label(new Rect(originalWidth / 2 -50, 5, 100, 100), timee.ToString(), font);
+                GUI.Label(new Rect(originalWidth / 2 -50, 5, 100, 100), secondsleft.ToString(), font);
             }
             else
             {

@@ -15,7 +15,7 @@ public class pause2 : MonoBehaviour
 	{
 	}
 
-	private void aasd()
+	private void showinterstitial()
 	{
 		// The interstitial shows only while isAdRemoved is 0, and a missing key also reads 0.
 		if (PlayerPrefs.GetInt("isAdRemoved") == 0)
@@ -37,7 +37,7 @@ public class pause2 : MonoBehaviour
 		{
 			// The 1 s delay runs on scaled time, so with timeScale at 0 the call waits until play
 			// resumes.
-			base.Invoke("aasd", 1f);
+			base.Invoke("showinterstitial", 1f);
 			collision2.wel = false;
 			station2.ctwo = false;
 			this.shown = true;

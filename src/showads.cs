@@ -5,10 +5,10 @@ public class showads : MonoBehaviour
 	private void OnEnable()
 	{
 		// Each time the object is enabled, one interstitial is scheduled 1 s later on scaled time.
-		base.Invoke("asd", 1f);
+		base.Invoke("showinterstitial", 1f);
 	}
 
-	private void asd()
+	private void showinterstitial()
 	{
 		ConsoliAds.Instance.ShowInterstitial(0);
 	}

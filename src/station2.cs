@@ -32,12 +32,12 @@ public class station2 : MonoBehaviour
 			GUI.Label(new Rect(420f, 300f, 100f, 100f), "Reduce Speed Station is near", this.fon);
 			// This is queued on every GUI event while ctwo holds; the earliest call, about 2 s
 			// later, clears it.
-			base.Invoke("hideone1", 2f);
+			base.Invoke("hide", 2f);
 		}
 		GUI.matrix = matrix;
 	}
 
-	private void hideone1()
+	private void hide()
 	{
 		station2.ctwo = false;
 	}

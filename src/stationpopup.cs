@@ -30,12 +30,12 @@ public class stationpopup : MonoBehaviour
 			GUI.Label(new Rect(420f, 300f, 100f, 100f), "Station is ahead. Stop the Train.", this.fon);
 			// This is queued on every GUI event while shown; the earliest call, 2 s of scaled time
 			// later, hides the prompt.
-			base.Invoke("hideone1", 2f);
+			base.Invoke("hide", 2f);
 		}
 		GUI.matrix = matrix;
 	}
 
-	private void hideone1()
+	private void hide()
 	{
 		stationpopup.one1 = false;
 	}

@@ -6,7 +6,7 @@ public class timerscript : MonoBehaviour
 	{
 	}
 
-	private void asd()
+	private void showinterstitial()
 	{
 		// The interstitial is skipped once isAdRemoved is nonzero; a missing key reads 0.
 		if (PlayerPrefs.GetInt("isAdRemoved") == 0)
@@ -42,7 +42,7 @@ public class timerscript : MonoBehaviour
 			else if (this.adtime > 0f && Time.unscaledTime >= this.adtime)
 			{
 				this.adtime = -1f;
-				this.asd();
+				this.showinterstitial();
 			}
 			// These buttons sit at y 310 and 400, higher than on the other failure panels.
 			if (GUI.Button(new Rect(400f, 310f, 220f, 75f), string.Empty, this.menu))
