@@ -55,7 +55,7 @@ public class collision2 : MonoBehaviour {
 	  if(showwel){
 
 	 // Hides the station prompt while the welcome line shows.
-	 popups2.two=false;
+	 popups2.shown=false;
 	
      GUI.Label(new Rect (originalWidth/2-200, originalHeight/2+60, 400, 100), "Hopefully You will enjoy the ride!!",fon);
 	// OnGUI runs several times per frame, so showtext keeps the clip to a single play.

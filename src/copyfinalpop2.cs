@@ -51,11 +51,11 @@ public class copyfinalpop2 : MonoBehaviour
 	 
 		
 	 if(pop2){
-       horn.horne = false;
+       horn.shown = false;
 	   
-	    popups2.two = false;
+	    popups2.shown = false;
 		
-		station2.ctwo = false;
+		station2.shown = false;
 		
 		// adshow2 makes the advert get scheduled only once, although OnGUI repeats every frame
 		// while the popup is open. Time is frozen below, so the 1 s delay runs on unscaled time.

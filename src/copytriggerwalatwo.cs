@@ -57,7 +57,7 @@ public  static int counc2;
               pause2.gamepause2= true;
 			  
 		   }else{
-		      popups2.two = false;
+		      popups2.shown = false;
 		      
 		   }
 	  

@@ -17,12 +17,12 @@ public class counter : MonoBehaviour
 	
 	// Use this for initialization
 	
-	public static bool ter = false;
+	public static bool on = false;
 	void Start ()
     {
 	
 	 gameover = false;
-	 ter = false;
+	 on = false;
 	 
 	 copytriggerwalatwo.counc2 = 0;
 	}
@@ -48,12 +48,12 @@ public class counter : MonoBehaviour
      GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale); 
 		
 		
-		// ter latches true the first time over2 is false. Only Start clears it.
+		// on latches true the first time over2 is false. Only Start clears it.
 		if(!overpop2.over2){
-		    ter = true;
+		    on = true;
 		}
 		
-		if(ter){
+		if(on){
 		
 		if(!gameover){
 		

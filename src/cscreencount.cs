@@ -6,7 +6,7 @@ public class cscreencount : MonoBehaviour
 	public Vector3 scale;
 	 public GUIStyle font;
 	 
-	 public static bool guibool;
+	 public static bool shown;
 	
 	
 	public float originalWidth = 1024f;
@@ -23,7 +23,7 @@ public class cscreencount : MonoBehaviour
 	}
 	
 	 /// <summary>
-	 /// A "Finish" entry only counts while screencount.incb is set. In this class, guibool is only
+	 /// A "Finish" entry only counts while screencount.incb is set. In this class, shown is only
 	 /// ever set, never cleared.
 	 /// </summary>
 	 void OnTriggerEnter( Collider col){
@@ -32,7 +32,7 @@ public class cscreencount : MonoBehaviour
 	 
 	 if(screencount.incb){
 			
-			guibool = true;
+			shown = true;
 		}
      }
 }
@@ -49,9 +49,9 @@ public class cscreencount : MonoBehaviour
 		
 		
 	
-		if(guibool){
-	// Drawing this label clears screencount.guiboolc on every GUI pass.
-	screencount.guiboolc = false;
+		if(shown){
+	// Drawing this label clears screencount.shown on every GUI pass.
+	screencount.shown = false;
 	GUI.Label(new Rect(60, 70, 100, 100), "2/2", font);
 	}
 	

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Horn button and countdown HUD. Both are hidden once the success popup clears horne.
+/// Horn button and countdown HUD. Both are hidden once the success popup clears shown.
 /// </summary>
 public class horn : MonoBehaviour
 {
@@ -15,7 +15,7 @@ public class horn : MonoBehaviour
    public static bool timeo;
    public float timeremianing = 100;
    
-   public static bool horne;
+   public static bool shown;
    
    public float originalWidth = 1024f;
     public float originalHeight = 768f;
@@ -24,7 +24,7 @@ public class horn : MonoBehaviour
 	void Start ()
     {
 	 timeo = false;
-	 horne = true;
+	 shown = true;
 	
 	}
 	
@@ -49,7 +49,7 @@ public class horn : MonoBehaviour
 		
 		
 	
-		 if(horne){
+		 if(shown){
        if(GUI.Button(new Rect(930, originalHeight/2-155, 80, 80), string.Empty, hornn))
        {
 	

@@ -25,8 +25,8 @@ public class overpop2 : MonoBehaviour
 		if (overpop2.over2)
 		{
 			collision2.wel = false;
-			popups2.two = false;
-			horn.horne = false;
+			popups2.shown = false;
+			horn.shown = false;
 			Acceleration.on = false;
 			counter.gameover = true;
 			pause2.gamepause2 = true;

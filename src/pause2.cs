@@ -39,16 +39,16 @@ public class pause2 : MonoBehaviour
 			// resumes.
 			base.Invoke("showinterstitial", 1f);
 			collision2.wel = false;
-			station2.ctwo = false;
+			station2.shown = false;
 			this.shown = true;
 			pause2.gamepause2 = true;
 			Acceleration.on = false;
 			counter.gameover = true;
-			horn.horne = false;
+			horn.shown = false;
 		}
 		if (this.shown)
 		{
-			popups2.two = false;
+			popups2.shown = false;
 			Time.timeScale = 0f;
 			// The 1024x814 panel is centred on the 1024x768 layout, starting at (0, -23).
 			GUI.DrawTexture(new Rect(this.originalWidth / 2f - 512f, this.originalHeight / 2f - 407f, 1024f, 814f), this.front);
@@ -59,10 +59,10 @@ public class pause2 : MonoBehaviour
 			}
 			if (GUI.Button(new Rect(this.originalWidth / 2f - 100f, 385f, 321f, 95f), string.Empty, this.resume))
 			{
-				// Resume undoes the pause flags, but collision2.wel, station2.ctwo and popups2.two
+				// Resume undoes the pause flags, but collision2.wel, station2.shown and popups2.shown
 				// stay false.
 				this.shown = false;
-				horn.horne = true;
+				horn.shown = true;
 				Acceleration.on = true;
 				counter.gameover = false;
 				pause2.gamepause2 = false;

@@ -4,7 +4,7 @@ public class popups2 : MonoBehaviour
 {
 	private void Start()
 	{
-		popups2.two = false;
+		popups2.shown = false;
 	}
 
 	private void Update()
@@ -13,9 +13,9 @@ public class popups2 : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
-		// Any collider sets two, and it stays true until a station, pause or failure panel clears
+		// Any collider sets shown, and it stays true until a station, pause or failure panel clears
 		// it.
-		popups2.two = true;
+		popups2.shown = true;
 	}
 
 	private void OnGUI()
@@ -25,15 +25,15 @@ public class popups2 : MonoBehaviour
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
-		// The prompt is hidden while the over2 panel shows, even if two is still set.
-		if (!overpop2.over2 && popups2.two)
+		// The prompt is hidden while the over2 panel shows, even if shown is still set.
+		if (!overpop2.over2 && popups2.shown)
 		{
 			GUI.DrawTexture(new Rect(0f, 250f, 256f, 128f), this.poup2);
 		}
 		GUI.matrix = matrix;
 	}
 
-	public static bool two;
+	public static bool shown;
 
 	public Vector3 scale;
 

@@ -12,7 +12,7 @@ public class screencount : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
-		// Only Finish-tagged colliders set incb; inc and guiboolc are not changed here.
+		// Only Finish-tagged colliders set incb; inc and shown are not changed here.
 		if (other.transform.tag == "Finish")
 		{
 			screencount.incb = true;
@@ -26,15 +26,15 @@ public class screencount : MonoBehaviour
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
-		// The fixed 1/2 text shows only while the static guiboolc is true.
-		if (screencount.guiboolc)
+		// The fixed 1/2 text shows only while the static shown is true.
+		if (screencount.shown)
 		{
 			GUI.Label(new Rect(60f, 70f, 100f, 100f), "1/2", this.font);
 		}
 		GUI.matrix = matrix;
 	}
 
-	public static bool guiboolc;
+	public static bool shown;
 
 	public Vector3 scale;
 

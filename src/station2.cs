@@ -4,7 +4,7 @@ public class station2 : MonoBehaviour
 {
 	private void Start()
 	{
-		station2.ctwo = false;
+		station2.shown = false;
 	}
 
 	private void Update()
@@ -13,8 +13,8 @@ public class station2 : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
-		// Any collider sets ctwo; stop2 and the pause button can clear it before the timer does.
-		station2.ctwo = true;
+		// Any collider sets shown; stop2 and the pause button can clear it before the timer does.
+		station2.shown = true;
 	}
 
 	private void OnGUI()
@@ -24,13 +24,13 @@ public class station2 : MonoBehaviour
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
-		if (station2.ctwo)
+		if (station2.shown)
 		{
 			// This hides the popups2 prompt while this one shows.
-			popups2.two = false;
+			popups2.shown = false;
 			GUI.DrawTexture(new Rect(0f, 400f, 256f, 128f), this.po);
 			GUI.Label(new Rect(420f, 300f, 100f, 100f), "Reduce Speed Station is near", this.fon);
-			// This is queued on every GUI event while ctwo holds; the earliest call, about 2 s
+			// This is queued on every GUI event while shown holds; the earliest call, about 2 s
 			// later, clears it.
 			base.Invoke("hide", 2f);
 		}
@@ -39,12 +39,12 @@ public class station2 : MonoBehaviour
 
 	private void hide()
 	{
-		station2.ctwo = false;
+		station2.shown = false;
 	}
 
 	public Vector3 scale;
 
-	public static bool ctwo;
+	public static bool shown;
 
 	public Texture po;
 

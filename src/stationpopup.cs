@@ -4,7 +4,7 @@ public class stationpopup : MonoBehaviour
 {
 	private void Start()
 	{
-		stationpopup.one1 = false;
+		stationpopup.shown = false;
 	}
 
 	private void Update()
@@ -13,8 +13,8 @@ public class stationpopup : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
-		// Any collider entering sets one1, because there is no tag check here.
-		stationpopup.one1 = true;
+		// Any collider entering sets shown, because there is no tag check here.
+		stationpopup.shown = true;
 	}
 
 	private void OnGUI()
@@ -24,7 +24,7 @@ public class stationpopup : MonoBehaviour
 		this.scale.z = 1f;
 		Matrix4x4 matrix = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
-		if (stationpopup.one1)
+		if (stationpopup.shown)
 		{
 			GUI.DrawTexture(new Rect(0f, 400f, 256f, 128f), this.po);
 			GUI.Label(new Rect(420f, 300f, 100f, 100f), "Station is ahead. Stop the Train.", this.fon);
@@ -37,12 +37,12 @@ public class stationpopup : MonoBehaviour
 
 	private void hide()
 	{
-		stationpopup.one1 = false;
+		stationpopup.shown = false;
 	}
 
 	public Vector3 scale;
 
-	public static bool one1;
+	public static bool shown;
 
 	public Texture po;
 

@@ -17,7 +17,7 @@ public class stop2 : MonoBehaviour
 		// Only the Player tag fails the mission, and it also drops the reduce-speed prompt.
 		if (other.transform.tag == "Player")
 		{
-			station2.ctwo = false;
+			station2.shown = false;
 			this.falo = true;
 		}
 	}
@@ -33,8 +33,8 @@ public class stop2 : MonoBehaviour
 		if (this.falo)
 		{
 			counter.gameover = true;
-			popups2.two = false;
-			horn.horne = false;
+			popups2.shown = false;
+			horn.shown = false;
 			Acceleration.on = false;
 			pause2.gamepause2 = true;
 			Time.timeScale = 0f;

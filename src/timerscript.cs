@@ -26,8 +26,8 @@ public class timerscript : MonoBehaviour
 		if (horn.timeo)
 		{
 			collision2.wel = false;
-			popups2.two = false;
-			horn.horne = false;
+			popups2.shown = false;
+			horn.shown = false;
 			Acceleration.on = false;
 			counter.gameover = true;
 			pause2.gamepause2 = true;
